@@ -1,5 +1,4 @@
-// Stand-in for the iBATIS.NET DataMapper, which no registry here serves: only the members that
-// src/ calls, running the statements of the sql maps through MySqlConnector.
+// Stand-in for the iBATIS.NET DataMapper, which no registry here serves: the members src/ calls.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -49,7 +48,7 @@ namespace IBatisNet.DataMapper
 			m_strConnection = (string)l_docConfig.Descendants("dataSource").First().Attribute("connectionString");
 			foreach (XElement l_elmMap in l_docConfig.Descendants("sqlMap"))
 			{
-				foreach (XElement l_elmItem in XDocument.Load(Path.Combine(p_strDirectory, (string)l_elmMap.Attribute("resource"))).Descendants().Where(e => e.Attribute("id") != null))
+				foreach (XElement l_elmItem in XDocument.Load(Path.Combine(p_strDirectory, (string)l_elmMap.Attribute("resource"))).Root.Elements())
 				{
 					m_dicElements[(string)l_elmItem.Attribute("id")] = l_elmItem;
 				}
@@ -65,9 +64,10 @@ namespace IBatisNet.DataMapper
 		public object Insert(string p_strStatementName, object p_objParameter)
 		{
 			XElement l_elmStatement = m_dicElements[p_strStatementName];
-			using (MySqlConnection l_conConnection = Open())
+			MySqlCommand l_cmdInsert = CreateCommand(l_elmStatement, p_objParameter);
+			using (MySqlConnection l_conConnection = l_cmdInsert.Connection)
 			{
-				object l_objResult = CreateCommand(l_conConnection, l_elmStatement, p_objParameter).ExecuteScalar();
+				object l_objResult = l_cmdInsert.ExecuteScalar();
 				if (l_elmStatement.Name == "procedure")
 				{
 					return Convert.ChangeType(l_objResult, Type.GetType((string)l_elmStatement.Attribute("resultClass")));
@@ -92,8 +92,7 @@ namespace IBatisNet.DataMapper
 			XElement l_elmStatement = m_dicElements[p_strStatementName];
 			Type l_typResult = Type.GetType((string)l_elmStatement.Attribute("resultClass"));
 			ArrayList l_lstResult = new ArrayList();
-			using (MySqlConnection l_conConnection = Open())
-			using (MySqlDataReader l_rdrRows = CreateCommand(l_conConnection, l_elmStatement, p_objParameter).ExecuteReader())
+			using (MySqlDataReader l_rdrRows = CreateCommand(l_elmStatement, p_objParameter).ExecuteReader(CommandBehavior.CloseConnection))
 			{
 				while (l_rdrRows.Read())
 				{
@@ -125,21 +124,14 @@ namespace IBatisNet.DataMapper
 
 		#region Command building
 
-		private MySqlConnection Open()
-		{
-			MySqlConnection l_conConnection = new MySqlConnection(m_strConnection);
-			l_conConnection.Open();
-			return l_conConnection;
-		}
-
 		/// <summary>
-		/// Binds the parameterMap's properties to the ? marks, or each #Name# to property Name
-		/// (the parameter itself when it has no such property); an Image is bound as PNG bytes.
+		/// On an open connection; binds the parameterMap's properties to the ? marks, or each #Name#
+		/// to property Name (the parameter itself when it has none); an Image is bound as PNG bytes.
 		/// </summary>
-		private MySqlCommand CreateCommand(MySqlConnection p_conConnection, XElement p_elmStatement, object p_objParameter)
+		private MySqlCommand CreateCommand(XElement p_elmStatement, object p_objParameter)
 		{
 			List<string> l_lstProperties = new List<string>();
-			string l_strSql = string.Concat(p_elmStatement.Nodes().OfType<XText>().Select(t => t.Value)).Trim();
+			string l_strSql = ((XText)p_elmStatement.FirstNode).Value;
 			if (p_elmStatement.Attribute("parameterMap") != null)
 			{
 				l_lstProperties.AddRange(m_dicElements[(string)p_elmStatement.Attribute("parameterMap")].Elements().Select(e => (string)e.Attribute("property")));
@@ -148,7 +140,8 @@ namespace IBatisNet.DataMapper
 			{
 				l_strSql = Regex.Replace(l_strSql, "#(\\w+)#", m => { l_lstProperties.Add(m.Groups[1].Value); return "?"; });
 			}
-			MySqlCommand l_cmdCommand = new MySqlCommand(l_strSql, p_conConnection);
+			MySqlCommand l_cmdCommand = new MySqlCommand(l_strSql, new MySqlConnection(m_strConnection));
+			l_cmdCommand.Connection.Open();
 			if (p_elmStatement.Name == "procedure")
 			{
 				l_cmdCommand.CommandType = CommandType.StoredProcedure;

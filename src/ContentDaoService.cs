@@ -22,7 +22,7 @@ namespace DaoProvider
 		/// </summary>
 		public ContentObject Query(int p_intId)
 		{
-			return null;
+			return (ContentObject)Mapper.Instance().QueryForObject("Content_SelectById", p_intId);
 		}
 		
 		/// <summary>

@@ -24,5 +24,16 @@ namespace DaoProvider
 		{
 			Assert.Equal("a b c d", string.Join(" ", InsertTwo().Select(c => c.ContentText + " " + c.Creator)));
 		}
+
+		[Fact]
+		public void QueryByIdFindsEachItemAndNullForNone()
+		{
+			foreach (ContentObject l_objItem in InsertTwo())
+			{
+				ContentObject l_objFound = m_daoContent.Query(l_objItem.ID);
+				Assert.Equal(l_objItem.Title + l_objItem.ContentText + l_objItem.Creator, l_objFound.Title + l_objFound.ContentText + l_objFound.Creator);
+			}
+			Assert.Null(m_daoContent.Query(0));
+		}
 	}
 }

@@ -45,10 +45,9 @@ namespace DaoProvider
 		private Image m_imgPhoto = null;
 		private string m_strNotes = null;
 		/// <summary>
-		/// Despite the str prefix this is an int; 0 is the unset value because an int cannot be
-		/// null.
+		/// 0 is the unset value because an int cannot be null.
 		/// </summary>
-		private int m_strReportsTo = 0;
+		private int m_intReportsTo = 0;
 		private string m_strPhotoPath = null;
 		#endregion
 
@@ -253,11 +252,11 @@ namespace DaoProvider
 		{
 			set
 			{
-				m_strReportsTo = value;
+				m_intReportsTo = value;
 			}
 			get
 			{
-				return m_strReportsTo;
+				return m_intReportsTo;
 			}
 		}
 
